@@ -1,0 +1,70 @@
+namespace SsisTools.VdtExec.UI
+{
+	using System;
+
+	using System.Windows.Forms;
+
+
+	using Microsoft.SqlServer.Dts.Pipeline.Wrapper;
+	using Microsoft.SqlServer.Dts.Runtime;
+
+	using SsisTools.VdtExec.Components;
+
+    /// <summary>
+    /// Work run off the UI thread, then a step to report its result on the form.
+    /// </summary>
+    internal interface IAsyncWorker
+    {
+        void DoAction();
+        void ShowResult();
+    }
+
+    class AsyncWorker : IAsyncWorker
+    {
+        PackageApplication mForm;
+        Package mPackage;
+        private string mChangedVariables;
+
+        public AsyncWorker(PackageApplication form, Package package)
+        {
+            mPackage = package;
+            mForm = form;
+        }
+
+        public void DoAction()
+        {
+            MyProgressBar pb = new MyProgressBar(mForm.cExecprogressBar);
+            MyControl tb = new MyControl(mForm.cExecTextNotifications);
+            MyControl rc = new MyControl(mForm.cExeclabelProgress);
+
+            // Resetting to 0..100 with step 1 before and after the run leaves the bar empty once
+            // it ends.
+            pb.Reset(0, 100, 1);
+            tb.Reset();
+            tb.Execute(string.Format("{0:T} Start", DateTime.Now));
+            
+            ExecutionHelper helper = new ExecutionHelper(mPackage, pb, rc, tb);
+            helper.Execute("");
+            mChangedVariables = helper.ChangedVariables;
+            // ExecutionDuration in milliseconds added to the zero DateTime so it formats as
+            // HH.mm.ss; 3723000 gives 01.02.03, and days beyond 24 hours are dropped.
+            DateTime d=new DateTime();
+            DateTime dummy=d.AddMilliseconds(mPackage.ExecutionDuration);
+            tb.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})", DateTime.Now, dummy));
+
+            pb.Reset(0, 100, 1);
+
+        }
+        public void ShowResult()
+        {
+            // mChangedVariables is set only by DoAction, so ShowResult must run after it.
+            if (mChangedVariables.Length > 0)
+            {
+                mForm.ValidationErrorProvider.SetError(mForm.cExecCcomboVariables, "These variables where changed\n." + mChangedVariables);
+            }
+        }
+    }
+
+
+
+}
