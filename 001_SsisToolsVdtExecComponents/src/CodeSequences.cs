@@ -226,15 +226,15 @@ End Class";
         /// converts the value through String.
         /// </summary>
         static string cVariablesRead = @"    Public ReadOnly Property [__VARIABLE__]() As __DATATYPE__
-        get {
+        Get
             Return CType(ParentComponent.ReadWriteVariables(""__VARIABLE__"").Value, String)
-        }
+        End Get
     End Property";
 
         static string cVariablesReadWrite = @"    Public Property [__VARIABLE__]() As __DATATYPE__
-        get {
+        Get
             Return CType(ParentComponent.ReadWriteVariables(""__VARIABLE__"").Value, String)
-        }
+        End Get
         Set
             ParentComponent.ReadWriteVariables(""__VARIABLE__"").Value = Value
         End Set

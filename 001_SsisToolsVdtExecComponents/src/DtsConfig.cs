@@ -18,8 +18,8 @@ namespace SsisTools.VdtExec.Components
         private VariableCollectionUtil mVariables = null;
         private List<ConfigurationItem> mConfigurationItem = new List<ConfigurationItem>();
         /// <summary>
-        /// Keys are "Namespace::VariableName" and values are list positions, so removing an item
-        /// shifts later positions and leaves their stored indexes pointing one slot too far.
+        /// Keys are "Namespace::VariableName" and values are list positions; removing an item
+        /// moves the stored indexes of later items back by one.
         /// </summary>
         private Dictionary<string, int> mConfigurationItemLookup = new Dictionary<string, int>();
 
@@ -86,6 +86,9 @@ namespace SsisTools.VdtExec.Components
                 ConfigurationItem c = getConfigurationItem(index);
                 mConfigurationItem.Remove(c);
                 mConfigurationItemLookup.Remove(c.Namespace + "::" + c.VariableName);
+                foreach (string key in new List<string>(mConfigurationItemLookup.Keys))
+                    if (mConfigurationItemLookup[key] > index)
+                        mConfigurationItemLookup[key]--;
                 mVariables.Variables.Remove(c.VariableName);
                 mIsDirty = true;
             }

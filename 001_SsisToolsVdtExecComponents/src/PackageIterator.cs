@@ -19,7 +19,8 @@ namespace SsisTools.VdtExec.Components {
 			Unkown = 0, //default
 			Input_Objects= 1,
 			Script_Objects = 2,
-			Output_Objects = 3
+			Output_Objects = 3,
+			PackageComponentSupported, PackageComponentUnsupported, PackageHeaderParam
 		};
 		
 		private string mFilename="";
@@ -350,15 +351,15 @@ namespace SsisTools.VdtExec.Components {
 		}
 		
 		/// <summary>
-		/// When the delimiter sits after position 0, the substring starts one character before it;
-		/// otherwise the whole source is returned.
+		/// When the delimiter sits after position 0, the text left of it is returned; otherwise the
+		/// whole source is returned.
 		/// </summary>
 		public string findLeft(string source, string Delimeter) {
 			int iPos=0;
 			string strFind;
 			iPos = source.IndexOf(Delimeter);
 			if (iPos>0)
-				strFind=source.Substring(iPos-1);
+				strFind=source.Substring(0, iPos);
 			else
 				strFind=source;
 			if(strFind.Length==0)

@@ -1227,6 +1227,7 @@ namespace SsisTools.VdtExec.UI
 			this.cVar_buttonDeleteVariable.TabIndex = 40;
 			this.cVar_buttonDeleteVariable.Text = "Delete Variable Now";
 			this.cVar_buttonDeleteVariable.UseVisualStyleBackColor = true;
+			this.cVar_buttonDeleteVariable.Click += new System.EventHandler(this.cVar_buttonDeleteVariable_Click);
 			// 
 			// cVar_labelVariableAffectedMessage
 			// 

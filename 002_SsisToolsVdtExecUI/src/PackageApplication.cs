@@ -516,7 +516,7 @@ namespace SsisTools.VdtExec.UI
 					cConfig_textConfigString.Text = config.ConfigurationString;
 					cConfig_textConfigDescription.Text = config.Description;
 					cConfig_textConfigPackagePath.Text = config.PackagePath;
-					cConfig_comboConfigType.SelectedItem = config.ConfigurationType.ToString();
+					cConfig_comboConfigType.SelectedItem = config.ConfigurationType;
 				} else {
 					cConfig_ButtonAddChange.Text = "Add Configuration";
 					this.EnableConfigurationDetailsControl(false);
@@ -907,6 +907,8 @@ namespace SsisTools.VdtExec.UI
 		private void cExec_ComboPackages_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			validationErrorProvider.Clear();
+			if (cExec_ComboPackages.SelectedIndex >= 0)
+				mPackage = mPackages[cExec_ComboPackages.SelectedIndex];
 			this.BuildVariableList(cExec_comboVariables);
 			this.mDtsConfig = null;
 			this.cExec_packageConfigFile = null;
@@ -1009,7 +1011,7 @@ namespace SsisTools.VdtExec.UI
 					mPackage.Reload();
 					packageVariableSettings = null;
 					cExec_textVariableValuesFile.Text = "";
-					mDtsConfig.Clear();
+					mVariableConfig.Clear();
 				}
 			}
 		}

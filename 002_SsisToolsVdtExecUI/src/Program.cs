@@ -7,6 +7,7 @@ namespace SsisTools.VdtExec.UI
 	using SsisTools.VdtExec.Components;
 	using Microsoft.SqlServer.Dts.Pipeline.Wrapper;
 	using Microsoft.SqlServer.Dts.Runtime;
+	using Application = System.Windows.Forms.Application;
 
 	/// <summary>
 	/// Entry point; STAThread is needed by Windows Forms and by the clipboard used for log icons.
