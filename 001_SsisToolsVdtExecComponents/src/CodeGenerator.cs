@@ -287,6 +287,7 @@ namespace SsisTools.VdtExec.Components
 			
 			if ( (mComponent.ObjectType & DTSComponentType.DTSObjectTypePipeline) != 0 )
 			{
+				mCode = mCode.Replace("'__INPUTCOLUMNS__", inputs.ToString());
 				mCode = mCode.Replace("'__OUTPUTBUFFERS__", outputBuffers.ToString() );  
 				mCode = mCode.Replace("'__OUTPUTBUFFER_VARS__", outputBufferVariables.ToString() );  
 				mCode = mCode.Replace("'       __MARKOUTPUTSFINISHED__", outputMarkFinished.ToString() );  

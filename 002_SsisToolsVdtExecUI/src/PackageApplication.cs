@@ -1302,6 +1302,10 @@ namespace SsisTools.VdtExec.UI
 
 		private void cConfigFile_dataGridConfigContent_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
 		{
+			// Mono's grid also reports removals while it is cleared and its columns are built; the rows
+			// stand for the file's items only once the file is shown, which enables Save.
+			if (!this.cConfigFile_buttonSave.Enabled)
+				return;
 			int rowindex = e.RowIndex;
 			// The grid row index is used as the item index, which holds only while the rows keep
 			// the order in which UpdateConfigFileContent added them.

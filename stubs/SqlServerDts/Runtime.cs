@@ -81,6 +81,9 @@ namespace Microsoft.SqlServer.Dts.Runtime
 		public string Description { get; set; }
 		public bool SystemVariable { get { return Namespace == "System"; } }
 
+		/// <summary>The name, as lists that show variables read it.</summary>
+		public override string ToString() { return Name; }
+
 		/// <summary>A value keeps the variable's data type: it is converted, and one that cannot convert throws.</summary>
 		public object Value
 		{

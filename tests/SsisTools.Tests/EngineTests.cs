@@ -6,6 +6,7 @@ using Microsoft.SqlServer.Dts.Runtime;
 using SsisTools.VdtExec.Components;
 using SsisTools.VdtExec.UI;
 using Xunit;
+using Application = System.Windows.Forms.Application;
 
 namespace SsisTools.Tests
 {
@@ -37,6 +38,7 @@ namespace SsisTools.Tests
 		{
 			Package orders = new PackageUtil(new FileInfo(Path.Combine(data, "SampleProject", "Orders.dtsx"))).SsisPackage;
 			TextBox log = new TextBox();
+			Assert.NotEqual(IntPtr.Zero, log.Handle);
 			ExecutionHelper helper = new ExecutionHelper(orders, new MyProgressBar(new ProgressBar()), new MyControl(new Label()), new MyControl(log));
 
 			Assert.Equal(DTSExecResult.Success, helper.Execute(Path.Combine(data, "SampleProject", "Orders.dtsConfig")));
@@ -44,7 +46,10 @@ namespace SsisTools.Tests
 			Assert.Equal(new[] { "User::BatchSize = 500 [old:100]", "User::Region = West [old:North]" }, Array.ConvertAll(changed, l => l.Trim()));
 
 			for (int wait = 0; wait < 100 && !log.Text.Contains("End Execute [Orders]"); wait++)
+			{
 				Thread.Sleep(50);
+				Application.DoEvents();
+			}
 			Assert.Contains("       <IMAGE> Start Execute [Load Orders Sequence]", log.Text);
 			Assert.Contains("          <IMAGE> Start Execute [Load Orders]", log.Text);
 			Assert.Contains("          <IMAGE> End Execute [Load Orders]", log.Text);
