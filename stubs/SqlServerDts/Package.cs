@@ -101,7 +101,7 @@ namespace Microsoft.SqlServer.Dts.Runtime
 			foreach (DtsContainer container in executables.Items)
 			{
 				events.OnPreValidate(container, ref fireAgain);
-				MainPipe pipe = container is TaskHost ? ((TaskHost)container).InnerObject as MainPipe : null;
+				MainPipe pipe = DataFlow(container);
 				if (pipe != null)
 					events.OnInformation(container, 0, container.Name, string.Format("Validation of data flow \"{0}\" with {1} component(s) done.", container.Name, pipe.ComponentMetaDataCollection.Count), "", 0, "", ref fireAgain);
 				if (container.Children != null)
@@ -129,11 +129,17 @@ namespace Microsoft.SqlServer.Dts.Runtime
 			return result;
 		}
 
+		/// <summary>The pipeline of a data flow task; null for any other executable.</summary>
+		static MainPipe DataFlow(DtsContainer container)
+		{
+			return container is TaskHost ? ((TaskHost)container).InnerObject as MainPipe : null;
+		}
+
 		static void Run(DtsContainer container, IDTSEvents events)
 		{
 			bool fireAgain = true;
 			events.OnPreExecute(container, ref fireAgain);
-			MainPipe pipe = container is TaskHost ? ((TaskHost)container).InnerObject as MainPipe : null;
+			MainPipe pipe = DataFlow(container);
 			if (pipe != null)
 			{
 				int done = 0;
