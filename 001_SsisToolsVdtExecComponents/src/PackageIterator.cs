@@ -215,8 +215,8 @@ namespace SsisTools.VdtExec.Components {
 			int iStyle=0;
 			StringBuilder sb=new System.Text.StringBuilder();
 			 for (ctr=0; ctr<=16; ctr++) {
-				iStyle=2 ^ ctr;
-				if (iStyle>0) {
+				iStyle=1 << ctr;
+				if (((int)objectType & iStyle) != 0) {
 					sb.Append(((DTSObjectType)iStyle).ToString()).Append(",");
 				}
 			}
@@ -305,19 +305,16 @@ namespace SsisTools.VdtExec.Components {
 		}
 		
 		/// <summary>
-		/// With continuingData the indent grows by one and no line break follows, so several calls
-		/// build one row. In verbose file mode the same text is also echoed to the console by
+		/// With continuingData the separator follows the text and no line break follows, so several
+		/// calls build one row. In verbose file mode the same text is also echoed to the console by
 		/// briefly turning off file output and calling this method again.
 		/// </summary>
 		public virtual void Printout(int tabcount, InternalObjectType objType, string line, bool continuingData){
 			try {
 				if (mIsFile) {
-					if (continuingData) {
-						tabcount++;
-					}
 					mFile.Write( StrDup(tabcount, mSeparator) );
 					if (continuingData) {
-						mFile.Write( line );
+						mFile.Write( line + mSeparator );
 					} else {
 						mFile.WriteLine( line );
 					}

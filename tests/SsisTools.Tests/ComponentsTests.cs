@@ -185,9 +185,9 @@ namespace SsisTools.Tests
 			Assert.True(iterator.Exec(Orders, true));
 			iterator.EndParsing();
 			string text = File.ReadAllText(report);
-			Assert.Contains("\nPACKAGE=Orders\n;Load Orders Sequence\n;Truncate OrderTotals\n;Load Orders\n;;Read Orders [OLE DB Source (1)]", text);
+			Assert.StartsWith("Package;Controlflow Task;DataFlow Task;Task type;Connector;Column Name;ID;Lineage-ID\nPACKAGE=Orders\n;Load Orders Sequence\n;Truncate OrderTotals\n;Load Orders\n;;Read Orders [OLE DB Source (1)]", text);
 			Assert.Contains("\n;;Compute Total [Executes a custom script. (20)]", text);
-			Assert.Contains("\n;;;;;;Total;3232", text);
+			Assert.Contains("\n;;;;;Total;32;32\n", text);
 			Assert.Equal(3, iterator.ComponentList.Count);
 
 			TextWriter console = Console.Out;
@@ -202,6 +202,8 @@ namespace SsisTools.Tests
 				Console.SetOut(console);
 			}
 			Assert.Contains("\t\tRead Orders [OLE DB Source (1)]", output.ToString());
+			Assert.Contains("Read Orders : OT_SOURCE,\n", output.ToString());
+			Assert.Contains("Write Totals : OT_DESTINATION,\n", output.ToString());
 		}
 
 		[Fact]
