@@ -199,7 +199,8 @@ namespace SsisTools.VdtExec.Components
         public void DeleteVariable(Variable variable)
         {
             foreach (PackageUtil package in this)
-                package.DeleteVariable(variable);
+                if (package.VariableExists(SsisHelper.GetQualifiedVariableName(variable)))
+                    package.DeleteVariable(variable);
         }
         public void DeleteVariable(string variableName)
         {

@@ -27,6 +27,7 @@ namespace SsisTools.VdtExec.UI
 		FileInfo cValidate_packageConfigFile;
 		FileInfo packageVariableSettings;
 		DtsConfig mDtsConfig;
+		DtsConfig cConfigFile_dtsConfig;
 		DtsConfig mVariableConfig;
 		string mDataGridValue;
 		bool mIsVariableDirty;
@@ -676,6 +677,7 @@ namespace SsisTools.VdtExec.UI
 						case DialogResult.No:
 							break;
 						case DialogResult.Yes:
+							mIsVariableDirty = false;
 							this.mPackages.ChangeVariable((Variable) cVar_comboVariables.SelectedItem);
 							this.SaveAndRefreshPackages();
 							break;
@@ -739,9 +741,8 @@ namespace SsisTools.VdtExec.UI
 						                         this.cVar_checkVarDetailExpression.Checked,
 						                         this.cVar_textVarDetailExpression.Text,
 						                         this.cVar_textVarDetailDescription.Text);
-						SaveAndRefreshPackages();
-
 						mIsVariableDirty = false;
+						SaveAndRefreshPackages();
 					}
 					catch (Exception ex)
 					{
@@ -912,6 +913,8 @@ namespace SsisTools.VdtExec.UI
 			this.BuildVariableList(cExec_comboVariables);
 			this.mDtsConfig = null;
 			this.cExec_packageConfigFile = null;
+			this.cExec_textDtsConfigFile.Text = "";
+			this.cExec_ButtonLoadDtsConfig.Text = "...";
 		}
 		
 		private void cExec_comboVariables_SelectedValueChanged(object sender, EventArgs e)
@@ -1009,6 +1012,7 @@ namespace SsisTools.VdtExec.UI
 					// Clear and re-load all variables
 					//
 					mPackage.Reload();
+					this.BuildVariableList(cExec_comboVariables);
 					packageVariableSettings = null;
 					cExec_textVariableValuesFile.Text = "";
 					mVariableConfig.Clear();
@@ -1216,7 +1220,7 @@ namespace SsisTools.VdtExec.UI
 		private void cConfigFile_dataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
 			string variableName = ((DataGridView)sender).Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-			ConfigurationItem row = mDtsConfig.getConfigurationItem(variableName);
+			ConfigurationItem row = cConfigFile_dtsConfig.getConfigurationItem(variableName);
 			// The cell's text before the edit is kept so that CellEndEdit can put it back in the
 			// columns that may not be changed.
 			mDataGridValue = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString();
@@ -1242,7 +1246,7 @@ namespace SsisTools.VdtExec.UI
 			string retVal = "";
 			DataGridView z = (DataGridView)sender;
 			string variableName = z.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-			ConfigurationItem item = mDtsConfig.getConfigurationItem(variableName);
+			ConfigurationItem item = cConfigFile_dtsConfig.getConfigurationItem(variableName);
 			switch (e.ColumnIndex)
 			{
 				case 0:
@@ -1258,7 +1262,7 @@ namespace SsisTools.VdtExec.UI
 					// Only the Value column is written back to the configuration item. The file on
 					// disk changes only after Save.
 					item.Value = retVal;
-					this.mDtsConfig.IsDirty = true;
+					this.cConfigFile_dtsConfig.IsDirty = true;
 					this.validationErrorProvider.SetError(this.cConfigFile_textConfigFileName, "You modified the content of the DtsConfig File, to make this persistant you must save the changes!");
 					break;
 				case 3:
@@ -1282,9 +1286,9 @@ namespace SsisTools.VdtExec.UI
 					this.cConfigFile_textConfigFileName.Text = this.packageConfigFile.FullName;
 					// The second argument is empty because this tab edits a file's contents
 					// without binding it to a package.
-					this.mDtsConfig = new DtsConfig(this.packageConfigFile.FullName,"");
-					this.mDtsConfig.Load();
-					UpdateConfigFileContent(this.cConfigFile_dataGridConfigContent,this.mDtsConfig);
+					this.cConfigFile_dtsConfig = new DtsConfig(this.packageConfigFile.FullName,"");
+					this.cConfigFile_dtsConfig.Load();
+					UpdateConfigFileContent(this.cConfigFile_dataGridConfigContent,this.cConfigFile_dtsConfig);
 					this.cConfigFile_buttonSave.Enabled= true;
 				}
 				catch (Exception ex)
@@ -1296,7 +1300,7 @@ namespace SsisTools.VdtExec.UI
 		
 		private void cConfigFile_buttonSave_Click(object sender, EventArgs e)
 		{
-			this.mDtsConfig.Save();
+			this.cConfigFile_dtsConfig.Save();
 			this.validationErrorProvider.Clear();
 		}
 
@@ -1309,7 +1313,7 @@ namespace SsisTools.VdtExec.UI
 			int rowindex = e.RowIndex;
 			// The grid row index is used as the item index, which holds only while the rows keep
 			// the order in which UpdateConfigFileContent added them.
-			this.mDtsConfig.DeleteConfigurationItem(rowindex);
+			this.cConfigFile_dtsConfig.DeleteConfigurationItem(rowindex);
 			this.validationErrorProvider.SetError(this.cConfigFile_textConfigFileName, "You modified the content of the DtsConfig File, to make this persistant you must save the changes!");
 		}
 		

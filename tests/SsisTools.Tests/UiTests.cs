@@ -60,6 +60,7 @@ namespace SsisTools.Tests
 		}
 
 		readonly Queue<Action<Form>> answerQueue = new Queue<Action<Form>>();
+		readonly List<string> unexpected = new List<string>();
 		readonly HashSet<Form> answered = new HashSet<Form>();
 		readonly Timer answerTimer = new Timer { Interval = 50 };
 
@@ -78,6 +79,7 @@ namespace SsisTools.Tests
 			}
 			catch
 			{
+				unexpected.Add(dialog.Text);
 				dialog.Close();
 			}
 		}
@@ -162,6 +164,10 @@ namespace SsisTools.Tests
 			Assert.Contains("      Start Execute [Load Orders Sequence]", log);
 			Assert.Contains("End (Duration : 00.00.", log);
 			Assert.Contains("User::BatchSize = 500 [old:100]", form.ValidationErrorProvider.GetError(form.cExecCcomboVariables));
+
+			Get<ComboBox>("cExec_ComboPackages").SelectedIndex = 1;
+			Assert.Equal("", Get<TextBox>("cExec_textDtsConfigFile").Text);
+			Assert.Equal("...", Get<Button>("cExec_ButtonLoadDtsConfig").Text);
 		}
 
 		[Fact]
@@ -178,6 +184,7 @@ namespace SsisTools.Tests
 			Assert.Equal(500, Get<PackageUtil>("mPackage").SsisPackage.Variables["BatchSize"].Value);
 			Click("tabExecute", "cExec_ButtonLoadVariableValueFile");
 			Assert.Equal(100, Get<PackageUtil>("mPackage").SsisPackage.Variables["BatchSize"].Value);
+			Assert.Equal("100", Get<TextBox>("cExec_textVarDetailValue").Text);
 			Assert.Equal("", Get<TextBox>("cExec_textVariableValuesFile").Text);
 		}
 
@@ -238,6 +245,7 @@ namespace SsisTools.Tests
 			Click("tabConfigFiles", "cConfigFile_buttonLoad");
 			DataGridView grid = Get<DataGridView>("cConfigFile_dataGridConfigContent");
 			Assert.Equal("User::BatchSize", grid[0, 0].Value);
+			Click("tabChangeVariable", "cVar_buttonDo");
 
 			grid.Rows.RemoveAt(0);
 			grid.CurrentCell = grid[2, 0];
@@ -256,8 +264,15 @@ namespace SsisTools.Tests
 		{
 			OpenProject();
 			Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tabChangeVariable");
-			Get<TextBox>("cVar_textVarDetailValue").Text = "42";
+			ComboBox variables = Get<ComboBox>("cVar_comboVariables");
+			Action<string> select = n => variables.SelectedItem = variables.Items.Cast<Variable>().First(v => v.Name == n);
+			select("Region");
+			Get<TextBox>("cVar_textVarDetailValue").Text = "South";
 			Click("tabChangeVariable", "cVar_buttonDo");
+			select("Region");
+			Get<TextBox>("cVar_textVarDetailValue").Text = "West";
+			Answer(Press("Yes"));
+			select("BatchSize");
 
 			TextBox name = Get<TextBox>("cVar_textVariableName");
 			name.Text = "Owner";
@@ -265,14 +280,13 @@ namespace SsisTools.Tests
 			Get<TextBox>("cVar_textVarDetailValue").Text = "me";
 			Click("tabChangeVariable", "cVar_buttonDo");
 			PackageCollectionUtil saved = new PackageCollectionUtil(new FileInfo(Sample("SampleProject.dtproj")));
-			Assert.Equal(42, saved.Lookup("Customers").SsisPackage.Variables["BatchSize"].Value);
+			Assert.Equal("South", saved.Lookup("Customers").SsisPackage.Variables["Region"].Value);
 			Assert.Equal(PackageCollectionUtil.AffectedScope.All, saved.VariableExists("Owner"));
 
-			ComboBox variables = Get<ComboBox>("cVar_comboVariables");
-			Answer(Press("No"));
-			variables.SelectedItem = variables.Items.Cast<Variable>().First(v => v.Name == "Owner");
+			select("Ratio");
 			Click("tabChangeVariable", "cVar_buttonDeleteVariable");
-			Assert.Equal(PackageCollectionUtil.AffectedScope.None, new PackageCollectionUtil(new FileInfo(Sample("SampleProject.dtproj"))).VariableExists("Owner"));
+			Assert.Equal(PackageCollectionUtil.AffectedScope.None, new PackageCollectionUtil(new FileInfo(Sample("SampleProject.dtproj"))).VariableExists("Ratio"));
+			Assert.Empty(unexpected);
 
 			name.Text = "1st";
 			typeof(PackageApplication).GetMethod("cVar_textVariableName_Validated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { name, EventArgs.Empty });
