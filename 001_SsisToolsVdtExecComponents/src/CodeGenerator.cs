@@ -98,6 +98,7 @@ namespace SsisTools.VdtExec.Components
             CodeSnippetCompileUnit CodeUnit = new CodeSnippetCompileUnit(Code);
             CodeUnit.Namespaces.Add(ns);
 
+			mCompileErrors = "";
 			mCompilerParameter.GenerateExecutable = false;
             // This overrides the GenerateExecutable value set while reading the project
             // properties.
@@ -114,8 +115,7 @@ namespace SsisTools.VdtExec.Components
 				}
             }
 
-			// Errors from an earlier call stay in mCompileErrors, so after one failure every later
-			// call also returns false.
+			// mCompileErrors holds only this call's errors.
 			if (mCompileErrors != ""){
 				return false;
 			} else {
@@ -126,7 +126,7 @@ namespace SsisTools.VdtExec.Components
                     byte[] reader = new byte[fs.Length]; 
                     fs.Read(reader, 0, reader.Length);
 
-                    mBinaryCodeGenerated = Convert.ToString(reader);
+                    mBinaryCodeGenerated = Convert.ToBase64String(reader);
                 }
 			}
 			return true;
@@ -197,15 +197,15 @@ namespace SsisTools.VdtExec.Components
 			{
                 if (!var.SystemVariable) 
 				{
-                    // Matching is by substring on the property string, so a short name also
-                    // matches inside a longer listed name.
-                    if (mReadOnlyVar.Contains(var.Name)) 
+                    // Matching is by whole list entry, bare or qualified, so a short name does not
+                    // match inside a longer listed name.
+                    if (Array.Exists(mReadOnlyVar.Split(','), v => v.Trim() == var.Name || v.Trim() == var.QualifiedName)) 
 					{
                         codeSegment = CodeSequences.Variables(false).Replace("__VARIABLE__", var.Name);
                         codeSegment = codeSegment.Replace("__DATATYPE__", var.DataType.ToString());
                         variableCode.Append(codeSegment).AppendLine();
                     } 
-					else if (mReadWriteVar.Contains(var.Name)) 
+					else if (Array.Exists(mReadWriteVar.Split(','), v => v.Trim() == var.Name || v.Trim() == var.QualifiedName)) 
 					{
                         codeSegment = CodeSequences.Variables(true).Replace("__VARIABLE__", var.Name);
                         codeSegment = codeSegment.Replace("__DATATYPE__", var.DataType.ToString());

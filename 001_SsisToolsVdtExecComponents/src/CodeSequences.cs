@@ -173,12 +173,11 @@ End Class";
         End Get
     End Property";
         /// <summary>
-        /// The getter converts through String regardless of __DATATYPE__, so the declared type must
-        /// accept a String conversion.
+        /// The getter converts to __DATATYPE__, as the read-only form does.
         /// </summary>
         static string cInputColumnsReadWrite = @"    Public Property [__INPUTCOLUMN__]() As __DATATYPE__
         Get
-            Return CType(Me(__INDEX__), String)
+            Return CType(Me(__INDEX__), __DATATYPE__)
         End Get
         Set
             Me(__INDEX__) = Value

@@ -21,8 +21,8 @@ namespace SsisTools.VdtExec.Components
             foreach (XmlNode packageNode in packageNodes)
             {
                 XmlElement element = (XmlElement)packageNode;
-                // InnerXml is used as is, so escaped characters in the path stay escaped.
-                string packageRelativePath = element.InnerXml;
+                // InnerText gives the path with escaped characters read back.
+                string packageRelativePath = element.InnerText;
                 packages.Add(new FileInfo(projectFolder.FullName + "\\" + packageRelativePath));
             }
             return packages;

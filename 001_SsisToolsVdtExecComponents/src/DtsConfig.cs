@@ -127,13 +127,14 @@ namespace SsisTools.VdtExec.Components
         }
 
         /// <summary>
-        /// The lookup dictionary is not cleared here, so adding an item with a key that was present
-        /// before Clear throws.
+        /// The lookup dictionary is cleared too, so an item with a key that was present before
+        /// Clear can be added again.
         /// </summary>
         public void Clear()
         {
             mVariables = new VariableCollectionUtil("");
             mConfigurationItem.Clear();
+            mConfigurationItemLookup.Clear();
         }
         /// <summary>
         /// Configurations are named by their position, so the first item becomes "0", the second
@@ -188,8 +189,7 @@ namespace SsisTools.VdtExec.Components
         {
             foreach (Variable variable in mVariables.Variables)
             {
-                // This compares the variable name, not its namespace, with "System".
-                if (variable.Name == "System")
+                if (variable.Namespace == "System")
                     continue;
 
                 foreach (Variable packageVar in package.Variables)
@@ -219,7 +219,7 @@ namespace SsisTools.VdtExec.Components
             {
                 XmlNode x = null;
                 XmlDocument d = new XmlDocument();
-                d.CreateXmlDeclaration("1.0", "utf-8", null);
+                d.AppendChild(d.CreateXmlDeclaration("1.0", "utf-8", null));
                 d.AppendChild(d.CreateElement("DTSConfiguration"));
                 d.LastChild.AppendChild(d.CreateElement("DTSConfigurationHeading"));
                 x = d.LastChild.LastChild.AppendChild(d.CreateElement("DTSConfigurationFileInfo"));
@@ -237,9 +237,8 @@ namespace SsisTools.VdtExec.Components
                     x.Attributes.Append(d.CreateAttribute("Path")).Value = c.PackagePath;
                     x.Attributes.Append(d.CreateAttribute("ValueType")).Value = c.ValueType;
                     x = d.LastChild.LastChild.AppendChild(d.CreateElement("ConfiguredValue"));
-                    // A null item value throws here; the exception is caught below and only
-                    // written to the console, so the file is not saved.
-                    x = d.LastChild.LastChild.LastChild.AppendChild(d.CreateTextNode(c.Value.ToString()));
+                    // A null item value is written as empty text.
+                    x = d.LastChild.LastChild.LastChild.AppendChild(d.CreateTextNode(Convert.ToString(c.Value)));
                 }
 
                 d.Save(mFilepath);
@@ -247,6 +246,7 @@ namespace SsisTools.VdtExec.Components
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
         }
         /// <summary>
@@ -295,6 +295,7 @@ namespace SsisTools.VdtExec.Components
             catch (Exception e)
             {
                 Console.WriteLine(e.ToString());
+                throw;
             }
             finally
             {

@@ -205,7 +205,7 @@ namespace SsisTools.VdtExec.Components {
 		private void Debug (IDTSComponentMetaData90 comp) {
 			Console.WriteLine("{0} : {1}", comp.Name, getDescription(comp.ObjectType));
 			foreach (IDTSCustomProperty90  prop in comp.CustomPropertyCollection) {
-				Console.WriteLine(" - {0} as {1} = {2}",prop.Name, prop.ObjectType, prop.Value.ToString());
+				Console.WriteLine(" - {0} as {1} = {2}",prop.Name, prop.ObjectType, prop.Value);
 			}
 			
 		}
@@ -250,9 +250,9 @@ namespace SsisTools.VdtExec.Components {
 										+ findLeft(comp.ContactInfo, ";")
 										+ " (" + comp.ID + ")]"; 
 					Printout(2,type, strTemp, false);
-					// The key joins name, description and ID; a repeated key throws and ends the
-					// walk over the remaining components of this data flow.
-					mComponentList.Add(strTemp, comp);
+					// The key joins name, description and ID; a repeated key, as from a second
+					// Exec, replaces the earlier entry.
+					mComponentList[strTemp] = comp;
 					
 					//get any custom property
 					if (type != InternalObjectType.Unkown) {

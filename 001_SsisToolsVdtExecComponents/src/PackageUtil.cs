@@ -128,8 +128,11 @@ namespace SsisTools.VdtExec.Components {
 			if (xReadOnly) {
 				mCheckDTSXFile.IsReadOnly = false;
 			}
-			mSsisApplication.SaveToXml(this.mPackageFile.FullName, this.mSsisPackage, null);
-			mCheckDTSXFile.IsReadOnly = xReadOnly;
+			try {
+				mSsisApplication.SaveToXml(this.mPackageFile.FullName, this.mSsisPackage, null);
+			} finally {
+				mCheckDTSXFile.IsReadOnly = xReadOnly;
+			}
 			this.mIsDirty = false;
 		}
 		

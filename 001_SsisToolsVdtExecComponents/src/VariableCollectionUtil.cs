@@ -87,7 +87,7 @@ namespace SsisTools.VdtExec.Components
 				foreach (Variable var in mVars){
                     // Values are compared as strings, and only names found in both collections are
                     // compared.
-                    if ( var.Namespace.CompareTo("System")!= 0 && vars.Contains(var.Name) && var.Value.ToString().CompareTo(vars[var.Name].Value.ToString()) != 0 ) {                            
+                    if ( var.Namespace.CompareTo("System")!= 0 && vars.Contains(var.Name) && string.Compare(System.Convert.ToString(var.Value), System.Convert.ToString(vars[var.Name].Value)) != 0 ) {                            
 						changes.Add(string.Format("{0} = {1} [old:{2}]",var.QualifiedName,vars[var.Name].Value, var.Value ));
 					}
 				}

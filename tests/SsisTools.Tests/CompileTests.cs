@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using Microsoft.SqlServer.Dts.Pipeline.Wrapper;
 using Microsoft.SqlServer.Dts.Runtime;
@@ -40,6 +41,8 @@ namespace SsisTools.Tests
 			CodeGenerator generator = new CodeGenerator(component, package);
 			Assert.True(generator.Compile(), generator.CompileErrors);
 			Assert.Equal("", generator.CompileErrors);
+			string binary = (string)typeof(CodeGenerator).GetField("mBinaryCodeGenerated", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(generator);
+			Assert.Equal("MZ", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(binary), 0, 2));
 		}
 
 		[Fact]

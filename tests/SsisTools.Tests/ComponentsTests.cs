@@ -164,6 +164,18 @@ namespace SsisTools.Tests
 			orders.ImportConfigurationFile(Path.Combine(data, "SampleProject", "Orders.dtsConfig"));
 			Assert.Equal(500, orders.Variables["BatchSize"].Value);
 			Assert.Equal("West", orders.Variables["Region"].Value);
+
+			ConfigurationItem region = saved.getConfigurationItem("User::Region");
+			saved.Clear();
+			saved.Add(region);
+			region.Value = null;
+			saved.Save();
+			DtsConfig cleared = new DtsConfig(file, "");
+			cleared.Load();
+			Assert.Equal("", Assert.Single(cleared.Configurations).Value);
+
+			File.WriteAllText(file, "<DTSConfiguration><Configuration Path=");
+			Assert.ThrowsAny<XmlException>(() => new DtsConfig(file, "").Load());
 		}
 
 		class Recorder : PackageIterator
@@ -213,6 +225,12 @@ namespace SsisTools.Tests
 			recorder.Exec(Orders, false);
 			Assert.Contains("Input_Objects:Read Orders [OLE DB Source (1)]", recorder.Lines);
 			Assert.Contains("Script_Objects:Compute Total [Executes a custom script. (20)]", recorder.Lines);
+			Assert.Contains("Output_Objects:Write Totals [OLE DB Destination (40)]", recorder.Lines);
+
+			// A second walk over the same components, one of them with an empty property value.
+			recorder.ComponentList["Read Orders [OLE DB Source (1)]"].CustomPropertyCollection[0].Value = null;
+			recorder.Lines.Clear();
+			recorder.Exec(Orders, false);
 			Assert.Contains("Output_Objects:Write Totals [OLE DB Destination (40)]", recorder.Lines);
 		}
 
