@@ -213,7 +213,7 @@ namespace SsisTools.VdtExec.UI
 
         void IDTSEvents.OnExecutionStatusChanged(Executable exec, DTSExecStatus newStatus, ref bool fireAgain)
         {
-            this.Output(EventType.Failed, formatText(exec, newStatus.ToString(), "", 0));
+            this.Output(EventType.Progress, formatText(exec, newStatus.ToString(), "", 0));
         }
 
         void IDTSEvents.OnVariableValueChanged(DtsContainer dtsContainer, Variable variable, ref bool fireAgain)

@@ -148,9 +148,8 @@ namespace SsisTools.VdtExec.UI
 
 			foreach (TreeNode n in nodes)
 			{
-				// IndexOf must be greater than zero, so a match at the very start of the node text
-				// is not found.
-				if (n.Text.IndexOf(search)>0)
+				// A match anywhere in the node text counts, the very start included.
+				if (n.Text.IndexOf(search)>=0)
 				{
 					// A node with the same text as the current mark is skipped, so repeating a
 					// term does not re-mark it.
@@ -211,8 +210,8 @@ namespace SsisTools.VdtExec.UI
 					//Build but do not link the node
 					if (mInit)
 					{
-						// While mInit is set, lines are only counted; mCol becomes the size of
-						// mArray, so any deeper tabcount would overflow it.
+						// While mInit is set, lines are only counted; mCol becomes the first size of
+						// mArray, which grows when a deeper tabcount arrives.
 						mCol++;
 					}
 					else
@@ -278,10 +277,11 @@ namespace SsisTools.VdtExec.UI
 							{
 							    mArray[tabcount - 1].Nodes.Add(mCurrentNode);
 							}
-							if (tabcount > 0)
+							if (tabcount >= mArray.Length)
 							{
-								mArray[tabcount] = mCurrentNode;
+								Array.Resize(ref mArray, tabcount + 1);
 							}
+							mArray[tabcount] = mCurrentNode;
 
 							mText = "";
 

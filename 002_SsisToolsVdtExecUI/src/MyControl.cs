@@ -43,7 +43,7 @@ namespace SsisTools.VdtExec.UI
 
 		public bool Hide
 		{
-			get {return mControl.Visible ;}
+			get {return !mControl.Visible ;}
 			set { mIsVisible = !value;
 				  mHide = true;
 				  mControlThread  = new Thread(new ThreadStart(ThreadProcSafe));

@@ -33,11 +33,10 @@ namespace SsisTools.VdtExec.UI
 
 		public bool Hide
 		{
-			get {return mProgressBar.Visible;}
+			get {return !mProgressBar.Visible;}
 			set	
 			{	
-				// Setting Hide = true makes the bar invisible; the getter returns Visible, the
-				// opposite sense.
+				// Setting Hide = true makes the bar invisible.
 				mIsVisible =  !value; 
 				mHide		= true;
 				// Each call starts its own thread, so updates may reach the bar in any order.

@@ -158,9 +158,8 @@ namespace SsisTools.VdtExec.UI
 				if (mPackages.Count == 1) {
 					package.Save();
 				} else {
-					// OK saves every package in the collection. Any other answer saves only the
-					// given package.
-					if (DialogResult.OK != MessageBox.Show("Do you want to save this to all packages", "Question"))
+					// Yes saves every package in the collection. No saves only the given package.
+					if (DialogResult.Yes != MessageBox.Show("Do you want to save this to all packages", "Question", MessageBoxButtons.YesNo))
 						package.Save();
 					else
 						mPackages.Save();
@@ -678,7 +677,15 @@ namespace SsisTools.VdtExec.UI
 							break;
 						case DialogResult.Yes:
 							mIsVariableDirty = false;
-							this.mPackages.ChangeVariable((Variable) cVar_comboVariables.SelectedItem);
+							// The details still show the edits of the previous variable.
+							this.mPackages.ChangeVariable(mSelectedVariableChange,
+							                         (TypeCode)this.cVar_comboDataTypes.SelectedValue,
+							                         this.cVar_checkVarDetailReadOnly.Checked,
+							                         "User",
+							                         this.cVar_textVarDetailValue.Text,
+							                         this.cVar_checkVarDetailExpression.Checked,
+							                         this.cVar_textVarDetailExpression.Text,
+							                         this.cVar_textVarDetailDescription.Text);
 							this.SaveAndRefreshPackages();
 							break;
 						case DialogResult.Cancel:
@@ -894,9 +901,11 @@ namespace SsisTools.VdtExec.UI
 		// This event handler deals with the results of the background operation.
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// Result is always a string set in DoWork. The error icon appears only when at least
-			// one variable name came back.
-			string variables = e.Result.ToString();
+			// Result is the string set in DoWork, when the run threw nothing. The error icon appears
+			// only when at least one variable name came back.
+			if (e.Error != null)
+				ShowException("Execute Package", e.Error);
+			string variables = e.Error == null ? e.Result.ToString() : "";
 			if (variables.Length > 0) {
 				this.validationErrorProvider.SetError(this.cExec_comboVariables, "These variables where changed.\n----------------------\n" + variables);
 			}
@@ -942,7 +951,7 @@ namespace SsisTools.VdtExec.UI
 		private void cExec_ButtonRun_Click(object sender, EventArgs e)
 		{
 			int i = cExec_ComboPackages.SelectedIndex;
-			if (i >= 0)
+			if (i >= 0 && !backgroundWorker1.IsBusy)
 			{
 				// mPackage is set before the worker starts because DoWork reads the package from
 				// this field, not from the worker argument.
@@ -973,7 +982,7 @@ namespace SsisTools.VdtExec.UI
 				{
 					packageVariableSettings = new FileInfo(saveFileDialog.FileName);
 					cExec_textVariableValuesFile.Text = packageVariableSettings.FullName;
-					mVariableConfig = new DtsConfig(packageVariableSettings.FullName,string.Format("{0:YYMMDDhhmmss}_Generated",DateTime.Now));
+					mVariableConfig = new DtsConfig(packageVariableSettings.FullName,string.Format("{0:yyMMddHHmmss}_Generated",DateTime.Now));
 					mVariableConfig.Package = this.mPackage.SsisPackage;
 					mVariableConfig.Save();
 				}
@@ -996,7 +1005,7 @@ namespace SsisTools.VdtExec.UI
 					try {
 						packageVariableSettings = new FileInfo(fileDialog.FileName);
 						cExec_textVariableValuesFile.Text = packageVariableSettings.FullName;
-						mVariableConfig = new DtsConfig(packageVariableSettings.FullName,string.Format("{0:YYMMDDhhmmss}_Generated",DateTime.Now));
+						mVariableConfig = new DtsConfig(packageVariableSettings.FullName,string.Format("{0:yyMMddHHmmss}_Generated",DateTime.Now));
 						mVariableConfig.Load();
 						// The file's values are applied to the in-memory package only. The
 						// variable list is rebuilt to show them.
@@ -1007,7 +1016,7 @@ namespace SsisTools.VdtExec.UI
 					}
 				}
 			} else {
-				if (DialogResult.OK == MessageBox.Show("This action would De-Load the Variable-Config-File and set the package to it's persistant state, do you want to continue?" ,"Attention")) {
+				if (DialogResult.OK == MessageBox.Show("This action would De-Load the Variable-Config-File and set the package to it's persistant state, do you want to continue?" ,"Attention", MessageBoxButtons.OKCancel)) {
 					//
 					// Clear and re-load all variables
 					//
@@ -1156,6 +1165,7 @@ namespace SsisTools.VdtExec.UI
 					tmpConfig.ConfigurationString = cConfig_textConfigString.Text;
 					tmpConfig.ConfigurationType = (DTSConfigurationType)this.cConfig_comboConfigType.SelectedItem;
 					tmpConfig.Description = this.cConfig_textConfigDescription.Text;
+					tmpConfig.PackagePath = this.cConfig_textConfigPackagePath.Text;
 					break;
 			}
 			// The package is only marked dirty here, so changes stay in memory until Save Package

@@ -154,6 +154,7 @@ namespace SsisTools.Tests
 			Answer(File(Sample("Orders.dtsConfig")));
 			Click("tabExecute", "cExec_ButtonLoadDtsConfig");
 			Click("tabExecute", "cExec_ButtonRun");
+			Click("tabExecute", "cExec_ButtonRun");
 			Stopwatch watch = Stopwatch.StartNew();
 			while (!Get<Button>("cExec_ButtonReload").Enabled && watch.ElapsedMilliseconds < 20000)
 				Application.DoEvents();
@@ -168,6 +169,15 @@ namespace SsisTools.Tests
 			Get<ComboBox>("cExec_ComboPackages").SelectedIndex = 1;
 			Assert.Equal("", Get<TextBox>("cExec_textDtsConfigFile").Text);
 			Assert.Equal("...", Get<Button>("cExec_ButtonLoadDtsConfig").Text);
+
+			string bad = Path.Combine(data, "bad.dtsConfig"), error = null;
+			System.IO.File.WriteAllText(bad, "<DTSConfiguration>");
+			Answer(File(bad), f => { error = f.Text; f.Close(); });
+			Click("tabExecute", "cExec_ButtonLoadDtsConfig");
+			Click("tabExecute", "cExec_ButtonRun");
+			for (watch.Restart(); error == null && watch.ElapsedMilliseconds < 20000; )
+				Application.DoEvents();
+			Assert.Equal("There was an error during execution", error);
 		}
 
 		[Fact]
@@ -215,10 +225,12 @@ namespace SsisTools.Tests
 			Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tabConfiguration");
 			Assert.Equal(DTSConfigurationType.EnvVariable, Get<ComboBox>("cConfig_comboConfigType").SelectedItem);
 			Get<TextBox>("cConfig_textConfigDescription").Text = "from the environment";
+			Get<TextBox>("cConfig_textConfigPackagePath").Text = @"\Package.Variables[User::Region].Properties[Description]";
 			Click("tabConfiguration", "cConfig_ButtonAddChange");
 			Configuration changed = Get<PackageUtil>("mPackage").GetConfigurations()[0];
 			Assert.Equal(DTSConfigurationType.EnvVariable, changed.ConfigurationType);
 			Assert.Equal("from the environment", changed.Description);
+			Assert.Equal(@"\Package.Variables[User::Region].Properties[Description]", changed.PackagePath);
 
 			Get<TextBox>("cConfig_textConfigName").Text = "BatchFromFile";
 			Get<ComboBox>("cConfig_comboConfigType").SelectedItem = DTSConfigurationType.ConfigFile;
@@ -235,6 +247,16 @@ namespace SsisTools.Tests
 			Answer(File(Path.Combine(data, "fromPackage.dtsConfig")));
 			Click("tabConfiguration", "cConfig_buttonCreateConfigFromConfiguration");
 			Assert.Equal(6, LoadCount(Path.Combine(data, "fromPackage.dtsConfig")));
+
+			// With several packages, "No" saves only the package of this tab.
+			OpenProject();
+			Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tabConfiguration");
+			Get<TextBox>("cConfig_textConfigDescription").Text = "this package only";
+			Click("tabConfiguration", "cConfig_ButtonAddChange");
+			Answer(Press("No"));
+			Click("tabConfiguration", "cConfig_ButtonSave");
+			Assert.Empty(unexpected);
+			Assert.Equal("this package only", new PackageUtil(new FileInfo(Sample("Orders.dtsx"))).GetConfigurations()[0].Description);
 		}
 
 		[Fact]
@@ -243,6 +265,7 @@ namespace SsisTools.Tests
 			OpenProject();
 			Answer(File(Sample("Orders.dtsConfig")));
 			Click("tabConfigFiles", "cConfigFile_buttonLoad");
+			Get<ComboBox>("cExec_ComboPackages").SelectedIndex = 1;
 			DataGridView grid = Get<DataGridView>("cConfigFile_dataGridConfigContent");
 			Assert.Equal("User::BatchSize", grid[0, 0].Value);
 			Click("tabChangeVariable", "cVar_buttonDo");
@@ -280,7 +303,7 @@ namespace SsisTools.Tests
 			Get<TextBox>("cVar_textVarDetailValue").Text = "me";
 			Click("tabChangeVariable", "cVar_buttonDo");
 			PackageCollectionUtil saved = new PackageCollectionUtil(new FileInfo(Sample("SampleProject.dtproj")));
-			Assert.Equal("South", saved.Lookup("Customers").SsisPackage.Variables["Region"].Value);
+			Assert.Equal("West", saved.Lookup("Customers").SsisPackage.Variables["Region"].Value);
 			Assert.Equal(PackageCollectionUtil.AffectedScope.All, saved.VariableExists("Owner"));
 
 			select("Ratio");
@@ -309,6 +332,18 @@ namespace SsisTools.Tests
 			TreeNode total = tree.Nodes[0].Nodes[0].Nodes[2].Nodes[1].Nodes[7].Nodes[0].Nodes[0];
 			Assert.Equal("Total - 32 [32]", total.Text);
 			Assert.Equal(System.Drawing.Color.Aqua, total.BackColor);
+
+			// Without the header row, and a line one level under a top-level line.
+			TreeView other = new TreeView();
+			new IteratorTreeGrid(other, null, "", "", false).Exec(Get<PackageUtil>("mPackage").SsisPackage, false);
+			Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+			nodes = c => c.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
+			Assert.Contains(nodes(other.Nodes), n => n.Text == "Total - 32 [32]");
+			IteratorTreeGrid lines = new IteratorTreeGrid(other, null, "", "", false);
+			foreach (string line in new[] { "Package", "PACKAGE=P", "Step" })
+				lines.Printout(0, PackageIterator.InternalObjectType.Unkown, line, false);
+			lines.Printout(1, PackageIterator.InternalObjectType.Unkown, "Inner", false);
+			Assert.Equal("Inner", other.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Text);
 		}
 	}
 }
