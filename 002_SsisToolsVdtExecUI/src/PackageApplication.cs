@@ -903,9 +903,11 @@ namespace SsisTools.VdtExec.UI
 		{
 			// Result is the string set in DoWork, when the run threw nothing. The error icon appears
 			// only when at least one variable name came back.
+			string variables = "";
 			if (e.Error != null)
 				ShowException("Execute Package", e.Error);
-			string variables = e.Error == null ? e.Result.ToString() : "";
+			else
+				variables = e.Result.ToString();
 			if (variables.Length > 0) {
 				this.validationErrorProvider.SetError(this.cExec_comboVariables, "These variables where changed.\n----------------------\n" + variables);
 			}
