@@ -678,14 +678,7 @@ namespace SsisTools.VdtExec.UI
 						case DialogResult.Yes:
 							mIsVariableDirty = false;
 							// The details still show the edits of the previous variable.
-							this.mPackages.ChangeVariable(mSelectedVariableChange,
-							                         (TypeCode)this.cVar_comboDataTypes.SelectedValue,
-							                         this.cVar_checkVarDetailReadOnly.Checked,
-							                         "User",
-							                         this.cVar_textVarDetailValue.Text,
-							                         this.cVar_checkVarDetailExpression.Checked,
-							                         this.cVar_textVarDetailExpression.Text,
-							                         this.cVar_textVarDetailDescription.Text);
+							this.ChangeVariableFromDetails(mSelectedVariableChange);
 							this.SaveAndRefreshPackages();
 							break;
 						case DialogResult.Cancel:
@@ -719,6 +712,19 @@ namespace SsisTools.VdtExec.UI
 			this.ValidateVariableNameTextBox((TextBox)sender);
 		}
 		
+		// The namespace is always "User" on change, whatever the namespace box shows.
+		private void ChangeVariableFromDetails(string variableName)
+		{
+			mPackages.ChangeVariable(variableName,
+			                         (TypeCode)this.cVar_comboDataTypes.SelectedValue,
+			                         this.cVar_checkVarDetailReadOnly.Checked,
+			                         "User",
+			                         this.cVar_textVarDetailValue.Text,
+			                         this.cVar_checkVarDetailExpression.Checked,
+			                         this.cVar_textVarDetailExpression.Text,
+			                         this.cVar_textVarDetailDescription.Text);
+		}
+		
 		private void cVar_buttonDo_Click(object sender, EventArgs e)
 		{
 			if (null != mPackages) {
@@ -738,16 +744,7 @@ namespace SsisTools.VdtExec.UI
 				} else {
 					try
 					{
-						// The namespace is always "User" on change, whatever the namespace box
-						// shows.
-						mPackages.ChangeVariable(cVar_comboVariables.Text,							                         
-						                         (TypeCode)this.cVar_comboDataTypes.SelectedValue,
-						                         this.cVar_checkVarDetailReadOnly.Checked,
-						                         "User",
-						                         this.cVar_textVarDetailValue.Text,
-						                         this.cVar_checkVarDetailExpression.Checked,
-						                         this.cVar_textVarDetailExpression.Text,
-						                         this.cVar_textVarDetailDescription.Text);
+						ChangeVariableFromDetails(cVar_comboVariables.Text);
 						mIsVariableDirty = false;
 						SaveAndRefreshPackages();
 					}
