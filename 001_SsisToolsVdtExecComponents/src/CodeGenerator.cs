@@ -197,15 +197,13 @@ namespace SsisTools.VdtExec.Components
 			{
                 if (!var.SystemVariable) 
 				{
-                    // Matching is by whole list entry, bare or qualified, so a short name does not
-                    // match inside a longer listed name.
-                    if (Array.Exists(mReadOnlyVar.Split(','), v => v.Trim() == var.Name || v.Trim() == var.QualifiedName)) 
+                    if (IsListed(mReadOnlyVar, var)) 
 					{
                         codeSegment = CodeSequences.Variables(false).Replace("__VARIABLE__", var.Name);
                         codeSegment = codeSegment.Replace("__DATATYPE__", var.DataType.ToString());
                         variableCode.Append(codeSegment).AppendLine();
                     } 
-					else if (Array.Exists(mReadWriteVar.Split(','), v => v.Trim() == var.Name || v.Trim() == var.QualifiedName)) 
+					else if (IsListed(mReadWriteVar, var)) 
 					{
                         codeSegment = CodeSequences.Variables(true).Replace("__VARIABLE__", var.Name);
                         codeSegment = codeSegment.Replace("__DATATYPE__", var.DataType.ToString());
@@ -214,6 +212,13 @@ namespace SsisTools.VdtExec.Components
                 }
             }
             mCode = mCode.Replace("'__VARIABLES__", variableCode.ToString());
+        }
+
+        // Matching is by whole list entry, bare or qualified, so a short name does not match
+        // inside a longer listed name.
+        static bool IsListed(string variableList, Variable var)
+		{
+            return Array.Exists(variableList.Split(','), v => v.Trim() == var.Name || v.Trim() == var.QualifiedName);
         }
 
         void GenerateConnections()
