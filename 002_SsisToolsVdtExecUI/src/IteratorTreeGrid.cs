@@ -115,7 +115,7 @@ namespace SsisTools.VdtExec.UI
 
 
 		/// <summary>
-		/// Clears the previous highlight first, so at most one node stays marked after a search.
+		/// Clears the previous search's highlights first, so only this search's matches stay marked.
 		/// </summary>
 		public void Searchnode(string searchTerm)
 		{
@@ -148,6 +148,12 @@ namespace SsisTools.VdtExec.UI
 
 			foreach (TreeNode n in nodes)
 			{
+				// Every node is walked, so each mark left by an earlier search is cleared here.
+				if (n.BackColor == Color.Aqua)
+				{
+					n.ForeColor = Color.Black;
+					n.BackColor = Color.White;
+				}
 				// A match anywhere in the node text counts, the very start included.
 				if (n.Text.IndexOf(search)>=0)
 				{

@@ -70,8 +70,11 @@ namespace SsisTools.VdtExec.UI
 					mLabelText = text;
 					break;
 				case "System.Windows.Forms.RichTextBox":
-					mLine.Enqueue(text);
-					mImg.Enqueue(img);
+					lock (mLine)
+					{
+						mLine.Enqueue(text);
+						mImg.Enqueue(img);
+					}
 					break;
 				default :
 					mText.Append(text).AppendLine();
@@ -89,8 +92,11 @@ namespace SsisTools.VdtExec.UI
 					mLabelText = text;
 					break;
 				case "System.Windows.Forms.RichTextBox":
-					mLine.Enqueue(text);
-					mImg.Enqueue(null);
+					lock (mLine)
+					{
+						mLine.Enqueue(text);
+						mImg.Enqueue(null);
+					}
 					break;
 				default :
 					mText.Append(text).AppendLine();
@@ -147,15 +153,18 @@ namespace SsisTools.VdtExec.UI
 					try
 					{
 						// One line and one image are taken per call, matching one Execute call
-						// each.
-						if (mLine.Count > 0)
+						// each; the worker thread enqueues under the same lock.
+						lock (mLine)
 						{
-							line = mLine.Dequeue();
-						}
+							if (mLine.Count > 0)
+							{
+								line = mLine.Dequeue();
+							}
 
-						if (mImg.Count > 0)
-						{
-							img = mImg.Dequeue();
+							if (mImg.Count > 0)
+							{
+								img = mImg.Dequeue();
+							}
 						}
 						// An empty line with no image writes nothing.
 						if ((line.Length == 0) && (img == null))

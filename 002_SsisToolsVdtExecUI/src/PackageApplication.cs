@@ -638,13 +638,21 @@ namespace SsisTools.VdtExec.UI
 			int detailTabIndex = tab.SelectedIndex;
 			TabPage currentTab = tab.TabPages[detailTabIndex];
 			Microsoft.SqlServer.Dts.Runtime.Variable tmpVar;
+			ComboBox packageList = null;
 			switch (currentTab.Name)
 			{
 				case "tabChangeVariable":
 					tmpVar = (Microsoft.SqlServer.Dts.Runtime.Variable)this.cVar_comboVariables.SelectedItem;
 					break;
+				case "tabExecute":
+					packageList = this.cExec_ComboPackages;
+					break;
 				case "tabConfiguration":
 					this.cConfig_ButtonAddChange.Text = "Change Configuration";
+					packageList = this.cConfig_comboPackage;
+					break;
+				case "tabEvaluate":
+					packageList = this.cEval_comboPackages;
 					break;
 				case "tabValidate":
 					// Entering the Validate tab resets the chosen file, so the next button press
@@ -654,6 +662,10 @@ namespace SsisTools.VdtExec.UI
 				default:
 					break;
 			}
+			// A tab with its own package list acts on the package shown there, not on one chosen on
+			// another tab.
+			if (packageList != null && packageList.SelectedIndex >= 0)
+				mPackage = mPackages[packageList.SelectedIndex];
 		}
 
 		string mSelectedVariableChange;
@@ -872,18 +884,21 @@ namespace SsisTools.VdtExec.UI
 			cExecTextNotifications.Reset();
 			
 			DateTime sTime = default(DateTime), eTime;
+			// The package and the configuration path were read on the UI thread when Run was pressed.
+			object[] run = (object[])e.Argument;
+			PackageUtil package = (PackageUtil)run[0];
 			// Do the long running work here
 			cExecTextNotifications.Execute(string.Format("{0:T} Start",DateTime.Now));
 			// The helper gets the wrappers rather than the raw controls so that package events
 			// raised during execution reach the UI through them.
-			ExecutionHelper execCfg = new ExecutionHelper(this.mPackage.SsisPackage,cExecprogressBar, cExeclabelProgress,cExecTextNotifications);
+			ExecutionHelper execCfg = new ExecutionHelper(package.SsisPackage,cExecprogressBar, cExeclabelProgress,cExecTextNotifications);
 			// The path comes from the Execute tab's configuration box. An empty box means no
 			// configuration file was loaded.
-			execCfg.Execute(cExec_textDtsConfigFile.Text);
+			execCfg.Execute((string)run[1]);
 			// sTime is default(DateTime), midnight of year 1, so eTime's time part equals the run
 			// duration. For example, 83500 ms gives 00:01:23.5, printed as "00.01.23"; runs of 24
 			// hours or more wrap in the HH field.
-			eTime = sTime.AddMilliseconds(this.mPackage.SsisPackage.ExecutionDuration);
+			eTime = sTime.AddMilliseconds(package.SsisPackage.ExecutionDuration);
 			cExecTextNotifications.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})",DateTime.Now,eTime));
 			cExecprogressBar.Reset(0, 100, 1);
 			//
@@ -952,14 +967,12 @@ namespace SsisTools.VdtExec.UI
 			int i = cExec_ComboPackages.SelectedIndex;
 			if (i >= 0 && !backgroundWorker1.IsBusy)
 			{
-				// mPackage is set before the worker starts because DoWork reads the package from
-				// this field, not from the worker argument.
 				mPackages[i].IsDirty = true;
 				mPackage = mPackages[i];
 				
-				// Start the asynchronous operation.
-				AsyncWorker worker = new AsyncWorker(this, mPackages[i].SsisPackage);
-				backgroundWorker1.RunWorkerAsync(worker); 
+				// Start the asynchronous operation. DoWork gets the package and the configuration
+				// path as its argument, so a later choice on any tab does not reach the run.
+				backgroundWorker1.RunWorkerAsync(new object[] { mPackages[i], cExec_textDtsConfigFile.Text }); 
 			}
 		}
 		

@@ -137,6 +137,10 @@ namespace SsisTools.Tests
 			OpenProject();
 			Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tabExecute");
 			Get<ComboBox>("cExec_ComboPackages").SelectedIndex = 1;
+			// Another package chosen on the Evaluate tab does not carry over to the Execute tab.
+			Get<TabControl>("tabControl1").SelectedTab = Get<TabPage>("tabEvaluate");
+			Get<ComboBox>("cEval_comboPackages").SelectedIndex = 1;
+			Get<ComboBox>("cEval_comboPackages").SelectedIndex = 0;
 			Get<ComboBox>("cExec_comboVariableType").SelectedItem = TypeCode.Int32;
 			Get<TextBox>("cExec_textVarDetailValue").Text = "3";
 			Answer(Type("Attempts"));
