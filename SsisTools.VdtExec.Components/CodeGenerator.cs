@@ -95,8 +95,8 @@ namespace SsisTools.VdtExec.Components
 		{
 			CodeNamespace ns = new CodeNamespace("");
             CodeDomProvider provider = CodeDomProvider.CreateProvider("VisualBasic");
-            CodeSnippetCompileUnit CodeUnit = new CodeSnippetCompileUnit(Code);
-            CodeUnit.Namespaces.Add(ns);
+            CodeSnippetCompileUnit codeUnit = new CodeSnippetCompileUnit(Code);
+            codeUnit.Namespaces.Add(ns);
 
 			mCompileErrors = "";
 			mCompilerParameter.GenerateExecutable = false;
@@ -105,7 +105,7 @@ namespace SsisTools.VdtExec.Components
             mCompilerParameter.GenerateInMemory = true;
  
             //Invoke compilation
-			CompilerResults result = provider.CompileAssemblyFromDom(mCompilerParameter, CodeUnit);
+			CompilerResults result = provider.CompileAssemblyFromDom(mCompilerParameter, codeUnit);
             
 			foreach(CompilerError error in result.Errors)
             {
@@ -123,10 +123,10 @@ namespace SsisTools.VdtExec.Components
                 // OutputAssembly.
                 using (FileStream fs = new FileStream(mCompilerParameter.OutputAssembly, FileMode.Open))
                 {
-                    byte[] reader = new byte[fs.Length]; 
-                    fs.Read(reader, 0, reader.Length);
+                    byte[] bytes = new byte[fs.Length]; 
+                    fs.Read(bytes, 0, bytes.Length);
 
-                    mBinaryCodeGenerated = Convert.ToBase64String(reader);
+                    mBinaryCodeGenerated = Convert.ToBase64String(bytes);
                 }
 			}
 			return true;
@@ -282,7 +282,7 @@ namespace SsisTools.VdtExec.Components
 				inputColsStr = inputs.ToString() + "\n" + outputs.ToString() ;
 				// Input columns and output-0 columns share one placeholder, and the buffer ID is
 				// set to -1.
-				mCode = mCode.Replace("'__INPUTCOLUMNS__", inputColsStr.ToString() ).Replace("__INPUTBUFFER__" ,"-1") ;
+				mCode = mCode.Replace("'__INPUTCOLUMNS__", inputColsStr ).Replace("__INPUTBUFFER__" ,"-1") ;
 				mCode = mCode.Replace("'__OUTPUTBUFFERS__", outputBuffers.ToString() );  
 				mCode = mCode.Replace("'__OUTPUTBUFFER_VARS__", outputBufferVariables.ToString() );  
 				mCode = mCode.Replace("'       __MARKOUTPUTSFINISHED__", outputMarkFinished.ToString() );  
@@ -307,19 +307,19 @@ namespace SsisTools.VdtExec.Components
 		}
 		StringBuilder GetOutputColumns(IDTSOutput90 output){
 			int i = 0; 		
-			string OutputColumns = "";
+			string outputCols = "";
 			StringBuilder columns = new StringBuilder();
 			
 			foreach (IDTSOutputColumn90 outputCol in output.OutputColumnCollection) 
 			{
 				// Underscores and spaces are removed from the names, so "Order_Id" and "OrderId"
 				// clash.
-				OutputColumns = CodeSequences.OutputColumns.Replace("__OUTPUTCOLUMN__", outputCol.Name.Replace("_" , "").Replace(" " , "") );
-				OutputColumns = OutputColumns.Replace("__DATATYPE__" , getDataType(outputCol.DataType.ToString()));
+				outputCols = CodeSequences.OutputColumns.Replace("__OUTPUTCOLUMN__", outputCol.Name.Replace("_" , "").Replace(" " , "") );
+				outputCols = outputCols.Replace("__DATATYPE__" , getDataType(outputCol.DataType.ToString()));
 				// The index follows collection order, starting at 0.
-				OutputColumns = OutputColumns.Replace("__INDEX__", i.ToString() );
+				outputCols = outputCols.Replace("__INDEX__", i.ToString() );
 				i++;
-				columns.Append(OutputColumns).AppendLine();
+				columns.Append(outputCols).AppendLine();
 			}
 			return columns;
 		}

@@ -54,9 +54,9 @@ namespace SsisTools.VdtExec.Components
                     mPackagePath = value;
                     // Takes the text between the first "[" and the next "]" and splits it on "::";
                     // a path without brackets or "::" throws IndexOutOfRangeException.
-                    string[] x = mPackagePath.Split(Convert.ToChar("["))[1].Split(Convert.ToChar("]"))[0].Split(new string[] { "::" }, StringSplitOptions.None);
-                    mNamespace = x[0];
-                    mVariableName = x[1];
+                    string[] nameParts = mPackagePath.Split('[')[1].Split(']')[0].Split(new string[] { "::" }, StringSplitOptions.None);
+                    mNamespace = nameParts[0];
+                    mVariableName = nameParts[1];
                 }
             }
         }

@@ -75,8 +75,8 @@ namespace SsisTools.VdtExec.Components
             c.Value = value;
             // The variable is looked up by bare name only, so it must already exist in the
             // variable collection.
-            Variable x = mVariables.Variables[c.VariableName];
-            x.Value = value;
+            Variable variable = mVariables.Variables[c.VariableName];
+            variable.Value = value;
         }
 
         public void DeleteConfigurationItem(int index)
@@ -142,11 +142,11 @@ namespace SsisTools.VdtExec.Components
         /// </summary>
         public void AddConfigToPackage(PackageUtil package)
         {            
-            Int32 x = 0;
+            Int32 position = 0;
 
             foreach (ConfigurationItem c in mConfigurationItem)
             {
-                package.AddConfiguration(Convert.ToString(x++), c.ConfigurationType, c.VariableName, c.PackagePath);
+                package.AddConfiguration(Convert.ToString(position++), c.ConfigurationType, c.VariableName, c.PackagePath);
             }
         }
 
@@ -217,31 +217,31 @@ namespace SsisTools.VdtExec.Components
         {
             try
             {
-                XmlNode x = null;
-                XmlDocument d = new XmlDocument();
-                d.AppendChild(d.CreateXmlDeclaration("1.0", "utf-8", null));
-                d.AppendChild(d.CreateElement("DTSConfiguration"));
-                d.LastChild.AppendChild(d.CreateElement("DTSConfigurationHeading"));
-                x = d.LastChild.LastChild.AppendChild(d.CreateElement("DTSConfigurationFileInfo"));
-                x.Attributes.Append(d.CreateAttribute("GeneratedBy")).Value = System.Environment.GetEnvironmentVariable("Userdomain") + "\\" + System.Environment.GetEnvironmentVariable("Username");
+                XmlNode node = null;
+                XmlDocument doc = new XmlDocument();
+                doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
+                doc.AppendChild(doc.CreateElement("DTSConfiguration"));
+                doc.LastChild.AppendChild(doc.CreateElement("DTSConfigurationHeading"));
+                node = doc.LastChild.LastChild.AppendChild(doc.CreateElement("DTSConfigurationFileInfo"));
+                node.Attributes.Append(doc.CreateAttribute("GeneratedBy")).Value = System.Environment.GetEnvironmentVariable("Userdomain") + "\\" + System.Environment.GetEnvironmentVariable("Username");
                 // This needs a package-backed variable collection; through the string constructor,
                 // Package may not be set.
-                x.Attributes.Append(d.CreateAttribute("GeneratedFromPackageName")).Value = mVariables.Package.Name;
-                x.Attributes.Append(d.CreateAttribute("GeneratedFromPackageID")).Value = mVariables.Package.ID;
-                x.Attributes.Append(d.CreateAttribute("GeneratedDate")).Value = String.Format("{0}", DateTime.Now);
+                node.Attributes.Append(doc.CreateAttribute("GeneratedFromPackageName")).Value = mVariables.Package.Name;
+                node.Attributes.Append(doc.CreateAttribute("GeneratedFromPackageID")).Value = mVariables.Package.ID;
+                node.Attributes.Append(doc.CreateAttribute("GeneratedDate")).Value = String.Format("{0}", DateTime.Now);
 
                 foreach (ConfigurationItem c in mConfigurationItem)
                 {
-                    x = d.LastChild.AppendChild(d.CreateElement("Configuration"));
-                    x.Attributes.Append(d.CreateAttribute("ConfiguredType")).Value = c.ConfiguredType;
-                    x.Attributes.Append(d.CreateAttribute("Path")).Value = c.PackagePath;
-                    x.Attributes.Append(d.CreateAttribute("ValueType")).Value = c.ValueType;
-                    x = d.LastChild.LastChild.AppendChild(d.CreateElement("ConfiguredValue"));
+                    node = doc.LastChild.AppendChild(doc.CreateElement("Configuration"));
+                    node.Attributes.Append(doc.CreateAttribute("ConfiguredType")).Value = c.ConfiguredType;
+                    node.Attributes.Append(doc.CreateAttribute("Path")).Value = c.PackagePath;
+                    node.Attributes.Append(doc.CreateAttribute("ValueType")).Value = c.ValueType;
+                    node = doc.LastChild.LastChild.AppendChild(doc.CreateElement("ConfiguredValue"));
                     // A null item value is written as empty text.
-                    x = d.LastChild.LastChild.LastChild.AppendChild(d.CreateTextNode(Convert.ToString(c.Value)));
+                    node = doc.LastChild.LastChild.LastChild.AppendChild(doc.CreateTextNode(Convert.ToString(c.Value)));
                 }
 
-                d.Save(mFilepath);
+                doc.Save(mFilepath);
             }
             catch (Exception e)
             {
@@ -308,27 +308,27 @@ namespace SsisTools.VdtExec.Components
         /// Writes the node, its siblings and all their descendants to the console, indenting two
         /// spaces per level; only element and text nodes are printed.
         /// </summary>
-        public void dump(XmlNode xml, String ident)
+        public void dump(XmlNode xml, String indent)
         {
-            XmlNode x = xml;
+            XmlNode node = xml;
 
             if (xml != null)
             {
                 do
                 {
-                    switch (x.NodeType)
+                    switch (node.NodeType)
                     {
                         case XmlNodeType.Element:
-                            Console.WriteLine(@"{0}Name:{1}, Nodetype:{2}, Value:{3}, Attibutes:{4}", ident, x.Name, x.NodeType, x.Value, GetAttributes(x));
+                            Console.WriteLine(@"{0}Name:{1}, Nodetype:{2}, Value:{3}, Attibutes:{4}", indent, node.Name, node.NodeType, node.Value, GetAttributes(node));
                             break;
                         case XmlNodeType.Text:
-                            Console.WriteLine(@"{0}Name:{1}, Nodetype:{2}, Value:{3}", ident, x.Name, x.NodeType, x.Value);
+                            Console.WriteLine(@"{0}Name:{1}, Nodetype:{2}, Value:{3}", indent, node.Name, node.NodeType, node.Value);
                             break;
                     }
-                    this.dump(x.FirstChild, ident + "  ");
+                    this.dump(node.FirstChild, indent + "  ");
 
-                    x = x.NextSibling;
-                } while (x != null);
+                    node = node.NextSibling;
+                } while (node != null);
             }
         }
   
@@ -338,9 +338,9 @@ namespace SsisTools.VdtExec.Components
 
             if (xmlNode.Attributes.Count > 0)
             {
-                foreach(XmlAttribute x in xmlNode.Attributes)
+                foreach(XmlAttribute attribute in xmlNode.Attributes)
                 {
-                    s.AppendFormat("{0}={1},", x.Name, x.Value);
+                    s.AppendFormat("{0}={1},", attribute.Name, attribute.Value);
                 }
             }
 

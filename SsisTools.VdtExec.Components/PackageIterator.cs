@@ -67,7 +67,7 @@ namespace SsisTools.VdtExec.Components {
 			try {
 				this.Exec(DTSXFile, true);
 				this.mPackage.RegenerateID();
-				foreach (IDTSComponentMetaData90 mComponent in this.mComponentList.Values) {
+				foreach (IDTSComponentMetaData90 component in this.mComponentList.Values) {
 				}
 				blnReturn = true;
 			} catch (Exception ex) {
@@ -332,7 +332,7 @@ namespace SsisTools.VdtExec.Components {
 					}
 				}
 			} catch (Exception e) {
-				Console.WriteLine("getMetaData : [" + e.Message.ToString() + "]" + e.StackTrace);
+				Console.WriteLine("getMetaData : [" + e.Message + "]" + e.StackTrace);
 			}
 		}
 

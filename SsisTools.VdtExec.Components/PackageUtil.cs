@@ -28,8 +28,8 @@ namespace SsisTools.VdtExec.Components {
 		private List<string> mErrorMessages;
 		
 		public PackageUtil(FileInfo packageFile) {
-			Application mSsisApplication = new Microsoft.SqlServer.Dts.Runtime.Application();
-			this.mSsisPackage = mSsisApplication.LoadPackage(packageFile.FullName, null);
+			Application ssisApplication = new Application();
+			this.mSsisPackage = ssisApplication.LoadPackage(packageFile.FullName, null);
 			this.mPackageFile = packageFile;
 		}
 		
@@ -38,15 +38,14 @@ namespace SsisTools.VdtExec.Components {
 		/// will fail until a file exists for it.
 		/// </summary>
 		public PackageUtil(string packageName) {
-			Application mSsisApplication = new Microsoft.SqlServer.Dts.Runtime.Application();
 			this.mSsisPackage = new Package();
 			this.mSsisPackage.Name = packageName;
 			this.mPackageFile = null;
 		}
 		
 		public PackageUtil(FileInfo packageFile, string projectName) {
-			Application mSsisApplication = new Microsoft.SqlServer.Dts.Runtime.Application();
-			this.mSsisPackage = mSsisApplication.LoadPackage(packageFile.FullName, null);
+			Application ssisApplication = new Application();
+			this.mSsisPackage = ssisApplication.LoadPackage(packageFile.FullName, null);
 			this.mPackageFile = packageFile;
 			this.mProjectName = projectName;
 		}
@@ -60,9 +59,9 @@ namespace SsisTools.VdtExec.Components {
 			get {
 				Dictionary<string, object> tempProperties = new Dictionary<string, object>();
 				DtsProperty prop;
-				PropertyEnumerator mSsisPackageProperties = this.mSsisPackage.Properties.GetEnumerator();
-				while (mSsisPackageProperties.MoveNext()) {
-					prop = mSsisPackageProperties.Current;
+				PropertyEnumerator properties = this.mSsisPackage.Properties.GetEnumerator();
+				while (properties.MoveNext()) {
+					prop = properties.Current;
 					if (prop.Get) {
 						try {
 							tempProperties.Add(prop.Name, prop.GetValue(mSsisPackage).ToString());
@@ -114,24 +113,24 @@ namespace SsisTools.VdtExec.Components {
 		/// Discards all unsaved edits by loading the file again and clears the dirty flag.
 		/// </summary>
 		public void Reload() {
-			Application mSsisApplication = new Microsoft.SqlServer.Dts.Runtime.Application();
-			this.mSsisPackage = mSsisApplication.LoadPackage(this.mPackageFile.FullName, null);
+			Application ssisApplication = new Application();
+			this.mSsisPackage = ssisApplication.LoadPackage(this.mPackageFile.FullName, null);
 			this.mIsDirty = false;
 		}
 		
 		public void Save() {
-			Application mSsisApplication = new Microsoft.SqlServer.Dts.Runtime.Application();
+			Application ssisApplication = new Application();
 			// The read-only attribute is cleared only for the write and then put back, so a file
 			// that was read-only before the save stays read-only afterwards.
-			FileInfo mCheckDTSXFile = new FileInfo(this.mPackageFile.FullName);
-			bool xReadOnly = mCheckDTSXFile.IsReadOnly;
-			if (xReadOnly) {
-				mCheckDTSXFile.IsReadOnly = false;
+			FileInfo dtsxFile = new FileInfo(this.mPackageFile.FullName);
+			bool wasReadOnly = dtsxFile.IsReadOnly;
+			if (wasReadOnly) {
+				dtsxFile.IsReadOnly = false;
 			}
 			try {
-				mSsisApplication.SaveToXml(this.mPackageFile.FullName, this.mSsisPackage, null);
+				ssisApplication.SaveToXml(this.mPackageFile.FullName, this.mSsisPackage, null);
 			} finally {
-				mCheckDTSXFile.IsReadOnly = xReadOnly;
+				dtsxFile.IsReadOnly = wasReadOnly;
 			}
 			this.mIsDirty = false;
 		}
@@ -163,9 +162,9 @@ namespace SsisTools.VdtExec.Components {
 		public List<Variable> GetVariables() {
 			List<Variable> tempListVar = new List<Variable>();
 			Variable var;
-			VariableEnumerator mSsisPackageVars = mSsisPackage.Variables.GetEnumerator();
-			while (mSsisPackageVars.MoveNext()) {
-				var = mSsisPackageVars.Current;
+			VariableEnumerator variables = mSsisPackage.Variables.GetEnumerator();
+			while (variables.MoveNext()) {
+				var = variables.Current;
 				if (var.Namespace != "System") {
 					tempListVar.Add(var);
 				}
@@ -191,23 +190,23 @@ namespace SsisTools.VdtExec.Components {
 				this.SsisPackage.ImportConfigurationFile(dtsConfigurationFile);
 			}
 			//validate that this package is ready to go
-			ValidationHelper mValidate = new ValidationHelper(this.SsisPackage);
+			ValidationHelper validator = new ValidationHelper(this.SsisPackage);
 			
-			DTSExecResult status = mValidate.Validate();
+			DTSExecResult status = validator.Validate();
 			mValidationStatus = status.ToString();
-			mErrorMessages = mValidate.ErrorMessages;
-			mInfoMessages = mValidate.InfoMessages;
-			mWarningMessages = mValidate.WarningMessages;
+			mErrorMessages = validator.ErrorMessages;
+			mInfoMessages = validator.InfoMessages;
+			mWarningMessages = validator.WarningMessages;
 			return status;
 		}
 		
 		public List<Configuration> GetConfigurations() {
 			List<Configuration> tempListConfig = new List<Configuration>();
-			Configuration temp;
-			ConfigurationEnumerator mSsisPackageVars = mSsisPackage.Configurations.GetEnumerator();
-			while (mSsisPackageVars.MoveNext()) {
-				temp = mSsisPackageVars.Current;
-				tempListConfig.Add(temp);
+			Configuration config;
+			ConfigurationEnumerator configurations = mSsisPackage.Configurations.GetEnumerator();
+			while (configurations.MoveNext()) {
+				config = configurations.Current;
+				tempListConfig.Add(config);
 			}
 			return tempListConfig;
 		}
@@ -239,9 +238,9 @@ namespace SsisTools.VdtExec.Components {
 		public List<ConnectionManager> GetConnectionManagers(bool oleDbOnly) {
 			List<ConnectionManager> tmpConnMgrs = new List<ConnectionManager>();
 			ConnectionManager tmpConnMgr;
-			ConnectionEnumerator mSsisPackageConns = mSsisPackage.Connections.GetEnumerator();
-			while (mSsisPackageConns.MoveNext()) {
-				tmpConnMgr = mSsisPackageConns.Current;
+			ConnectionEnumerator connections = mSsisPackage.Connections.GetEnumerator();
+			while (connections.MoveNext()) {
+				tmpConnMgr = connections.Current;
 				// With oleDbOnly false every connection manager is kept; with true only those
 				// whose CreationName is exactly "OLEDB".
 				if (tmpConnMgr.CreationName == "OLEDB" || !oleDbOnly) {
