@@ -33,26 +33,25 @@ namespace SsisTools.VdtExec.UI
 
         public void DoAction()
         {
-            MyProgressBar pb = new MyProgressBar(mForm.cExecprogressBar);
-            MyControl tb = new MyControl(mForm.cExecTextNotifications);
-            MyControl rc = new MyControl(mForm.cExeclabelProgress);
+            MyProgressBar progressBar = new MyProgressBar(mForm.cExecprogressBar);
+            MyControl notifications = new MyControl(mForm.cExecTextNotifications);
+            MyControl progressLabel = new MyControl(mForm.cExeclabelProgress);
 
             // Resetting to 0..100 with step 1 before and after the run leaves the bar empty once
             // it ends.
-            pb.Reset(0, 100, 1);
-            tb.Reset();
-            tb.Execute(string.Format("{0:T} Start", DateTime.Now));
+            progressBar.Reset(0, 100, 1);
+            notifications.Reset();
+            notifications.Execute(string.Format("{0:T} Start", DateTime.Now));
             
-            ExecutionHelper helper = new ExecutionHelper(mPackage, pb, rc, tb);
+            ExecutionHelper helper = new ExecutionHelper(mPackage, progressBar, progressLabel, notifications);
             helper.Execute("");
             mChangedVariables = helper.ChangedVariables;
             // ExecutionDuration in milliseconds added to the zero DateTime so it formats as
             // HH.mm.ss; 3723000 gives 01.02.03, and days beyond 24 hours are dropped.
-            DateTime d=new DateTime();
-            DateTime dummy=d.AddMilliseconds(mPackage.ExecutionDuration);
-            tb.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})", DateTime.Now, dummy));
+            DateTime duration = new DateTime().AddMilliseconds(mPackage.ExecutionDuration);
+            notifications.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})", DateTime.Now, duration));
 
-            pb.Reset(0, 100, 1);
+            progressBar.Reset(0, 100, 1);
 
         }
         public void ShowResult()
@@ -60,7 +59,7 @@ namespace SsisTools.VdtExec.UI
             // mChangedVariables is set only by DoAction, so ShowResult must run after it.
             if (mChangedVariables.Length > 0)
             {
-                mForm.ValidationErrorProvider.SetError(mForm.cExecCcomboVariables, "These variables where changed\n." + mChangedVariables);
+                mForm.ValidationErrorProvider.SetError(mForm.cExecComboVariables, "These variables where changed\n." + mChangedVariables);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace SsisTools.VdtExec.UI
 	/// </summary>
 	public class IteratorTreeGrid : PackageIterator 
 	{
-		private TreeView m_Tree;
+		private TreeView mTree;
 		private int mCol;
 		private bool mInit;
 		private TreeNode mRootNode;
@@ -40,15 +40,15 @@ namespace SsisTools.VdtExec.UI
 								)
 			:base (filename,separator,isVerbose)
 		{
-			m_Tree                  = treeView;
+			mTree                  = treeView;
 
 			// The tree is rebuilt from scratch, so a second iterator over the same view drops the
 			// earlier content.
-			m_Tree.Nodes.Clear();
+			mTree.Nodes.Clear();
 
-			m_Tree.Nodes.Add(new TreeNode("DTSX "));
+			mTree.Nodes.Add(new TreeNode("DTSX "));
 
-			mRootNode = m_Tree.Nodes[0];
+			mRootNode = mTree.Nodes[0];
 			mRootNode.NodeFont = new Font("Arial", 10, FontStyle.Bold);
 
 			mInit = true;
@@ -61,11 +61,11 @@ namespace SsisTools.VdtExec.UI
 		/// </summary>
 		public void InitSource()
 		{
-			if ( m_Tree.SelectedNode == null) return;
-			if(mComponentList.ContainsKey(m_Tree.SelectedNode.Text))
+			if ( mTree.SelectedNode == null) return;
+			if(mComponentList.ContainsKey(mTree.SelectedNode.Text))
 			{
 				IDTSComponentMetaData90 comp = null ;
-				mComponentList.TryGetValue(m_Tree.SelectedNode.Text,out comp);
+				mComponentList.TryGetValue(mTree.SelectedNode.Text,out comp);
 				mCodeGenerator= new CodeGenerator(comp,mPackage);
 			}
 		}
@@ -86,13 +86,13 @@ namespace SsisTools.VdtExec.UI
 
 		public bool Compile()
 		{
-			bool IsCodeCompiled = false;
+			bool isCodeCompiled = false;
 
 			try
 			{
 				this.InitSource();
 
-				if (!(IsCodeCompiled = mCodeGenerator.Compile()))
+				if (!(isCodeCompiled = mCodeGenerator.Compile()))
 				{
 					MessageBox.Show(mCodeGenerator.CompileErrors + "\n\n" + mCodeGenerator.UsedReferences, "Compile Errors");
 					this.ShowCode();
@@ -110,7 +110,7 @@ namespace SsisTools.VdtExec.UI
 					"Unexpected error during Compile");
 
 			}
-			return IsCodeCompiled;
+			return isCodeCompiled;
 		}
 
 
@@ -119,7 +119,7 @@ namespace SsisTools.VdtExec.UI
 		/// </summary>
 		public void Searchnode(string searchTerm)
 		{
-			m_Tree.CollapseAll();
+			mTree.CollapseAll();
 			if (mSearchnode != null)
 			{
 				mSearchnode.ForeColor = Color.Black;
@@ -129,7 +129,7 @@ namespace SsisTools.VdtExec.UI
 			
 			// When nothing matches, the old mark is dropped, so the next search may highlight the
 			// same node again.
-			if (!SearchLineageID(m_Tree.Nodes, searchTerm) && mSearchnode != null)
+			if (!SearchLineageID(mTree.Nodes, searchTerm) && mSearchnode != null)
 			{
 				mSearchnode.ForeColor = Color.Black;
 				mSearchnode.BackColor = Color.White;
@@ -184,7 +184,7 @@ namespace SsisTools.VdtExec.UI
 
         public override void Printout(int tabcount, InternalObjectType objType, string line, bool continuingData)
 		{
-			int v_tabcount = 0;
+			int baseTabcount = 0;
 			try
 			{
 				if (line.StartsWith("FILENAME="))
@@ -211,7 +211,7 @@ namespace SsisTools.VdtExec.UI
 				}
 				else
 				{
-					v_tabcount=tabcount;
+					baseTabcount=tabcount;
 
 					//Build but do not link the node
 					if (mInit)
@@ -317,7 +317,7 @@ namespace SsisTools.VdtExec.UI
 			finally
 			{
 				//Call base class events
-				base.Printout( v_tabcount,objType,line,continuingData);
+				base.Printout( baseTabcount,objType,line,continuingData);
 			}
 
 		}

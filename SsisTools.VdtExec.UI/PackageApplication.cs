@@ -47,7 +47,7 @@ namespace SsisTools.VdtExec.UI
 			get { return this.validationErrorProvider; }
 		}
 		
-		public ComboBox cExecCcomboVariables
+		public ComboBox cExecComboVariables
 		{
 			get { return this.cExec_comboVariables; }
 		}
@@ -280,7 +280,7 @@ namespace SsisTools.VdtExec.UI
 		private bool ValidateVariableNameTextBox(TextBox variableNameTextBox)
 		{
 			if (!PackageApplication.IsVariableNameValid(variableNameTextBox.Text)) {
-				this.validationErrorProvider.SetError((Control)variableNameTextBox, "Please specify a valid variable name - see http://msdn2.microsoft.com/en-us/library/ms140285.aspx for the rules.");
+				this.validationErrorProvider.SetError(variableNameTextBox, "Please specify a valid variable name - see http://msdn2.microsoft.com/en-us/library/ms140285.aspx for the rules.");
 				return(false);
 			}
 
@@ -637,12 +637,10 @@ namespace SsisTools.VdtExec.UI
 			TabControl tab = (TabControl)sender;
 			int detailTabIndex = tab.SelectedIndex;
 			TabPage currentTab = tab.TabPages[detailTabIndex];
-			Microsoft.SqlServer.Dts.Runtime.Variable tmpVar;
 			ComboBox packageList = null;
 			switch (currentTab.Name)
 			{
 				case "tabChangeVariable":
-					tmpVar = (Microsoft.SqlServer.Dts.Runtime.Variable)this.cVar_comboVariables.SelectedItem;
 					break;
 				case "tabExecute":
 					packageList = this.cExec_ComboPackages;
@@ -876,38 +874,36 @@ namespace SsisTools.VdtExec.UI
 		{
 			// DoWork runs on a worker thread, so these wrappers carry all progress and message
 			// output to the form's controls instead of touching them directly.
-			MyProgressBar cExecprogressBar = new MyProgressBar(this.cExec_progressBar);
-			MyControl cExecTextNotifications = new MyControl(this.cExec_TextNotifications);
-			MyControl cExeclabelProgress = new MyControl(this.cExec_labelProgress);
+			MyProgressBar progressBar = new MyProgressBar(this.cExec_progressBar);
+			MyControl notifications = new MyControl(this.cExec_TextNotifications);
+			MyControl progressLabel = new MyControl(this.cExec_labelProgress);
 			
-			cExecprogressBar.Reset(0,100,1);
-			cExecTextNotifications.Reset();
+			progressBar.Reset(0,100,1);
+			notifications.Reset();
 			
-			DateTime sTime = default(DateTime), eTime;
 			// The package and the configuration path were read on the UI thread when Run was pressed.
 			object[] run = (object[])e.Argument;
 			PackageUtil package = (PackageUtil)run[0];
 			// Do the long running work here
-			cExecTextNotifications.Execute(string.Format("{0:T} Start",DateTime.Now));
+			notifications.Execute(string.Format("{0:T} Start",DateTime.Now));
 			// The helper gets the wrappers rather than the raw controls so that package events
 			// raised during execution reach the UI through them.
-			ExecutionHelper execCfg = new ExecutionHelper(package.SsisPackage,cExecprogressBar, cExeclabelProgress,cExecTextNotifications);
+			ExecutionHelper helper = new ExecutionHelper(package.SsisPackage,progressBar, progressLabel,notifications);
 			// The path comes from the Execute tab's configuration box. An empty box means no
 			// configuration file was loaded.
-			execCfg.Execute((string)run[1]);
-			// sTime is default(DateTime), midnight of year 1, so eTime's time part equals the run
+			helper.Execute((string)run[1]);
+			// Added to default(DateTime), midnight of year 1, so the time part equals the run
 			// duration. For example, 83500 ms gives 00:01:23.5, printed as "00.01.23"; runs of 24
 			// hours or more wrap in the HH field.
-			eTime = sTime.AddMilliseconds(package.SsisPackage.ExecutionDuration);
-			cExecTextNotifications.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})",DateTime.Now,eTime));
-			cExecprogressBar.Reset(0, 100, 1);
+			DateTime duration = default(DateTime).AddMilliseconds(package.SsisPackage.ExecutionDuration);
+			notifications.Execute(string.Format("{0:T} End (Duration : {1:HH.mm.ss})",DateTime.Now,duration));
+			progressBar.Reset(0, 100, 1);
 			//
 			// Now set back variables, which changed during run
 			//
-			string changedVars = execCfg.ChangedVariables;
 			// This string is read back in RunWorkerCompleted on the UI thread. An empty string
 			// means no variable changed.
-			e.Result = changedVars;
+			e.Result = helper.ChangedVariables;
 		}
 		
 		// This event handler deals with the results of the background operation.
@@ -1107,13 +1103,13 @@ namespace SsisTools.VdtExec.UI
 		private void cConfig_textConfigName_TextChanged(object sender, EventArgs e)
 		{
 			// With no configurations loaded, any non-empty name counts as a new configuration.
-			string _name = (cConfig_comboConfigurations.Items.Count > 0) ? ((Microsoft.SqlServer.Dts.Runtime.Configuration)cConfig_comboConfigurations.SelectedItem).Name : "";
-			TextBox z = (TextBox)sender;
-			if (_name != z.Text) {
+			string configName = (cConfig_comboConfigurations.Items.Count > 0) ? ((Configuration)cConfig_comboConfigurations.SelectedItem).Name : "";
+			TextBox nameBox = (TextBox)sender;
+			if (configName != nameBox.Text) {
 				this.EnableConfigurationDetailsControl(true);
 				this.cConfig_buttonDeleteConfiguration.Enabled = false;
 				this.cConfig_ButtonAddChange.Text = "Add Configuration";
-				this.validationErrorProvider.SetError(z, "IMPORTANT! You changed the Configuration-Name, so the defined properties could be used to create a new Configuration, which will be added to all effected packages!");
+				this.validationErrorProvider.SetError(nameBox, "IMPORTANT! You changed the Configuration-Name, so the defined properties could be used to create a new Configuration, which will be added to all effected packages!");
 
 			} else {
 				this.cConfig_ButtonAddChange.Text = "Change Configuration";
@@ -1123,7 +1119,7 @@ namespace SsisTools.VdtExec.UI
 		
 		private void cConfig_ComboVariables_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			cConfig_textConfigString.Text = ((Microsoft.SqlServer.Dts.Runtime.Variable)((ComboBox)sender).SelectedItem).Name;
+			cConfig_textConfigString.Text = ((Variable)((ComboBox)sender).SelectedItem).Name;
 			// The package path is built for the User namespace. For the variable "Counter" it
 			// becomes \Package.Variables[User::Counter].Properties[Value].
 			cConfig_textConfigPackagePath.Text = "\\Package.Variables[User::" + cConfig_textConfigString.Text + "].Properties[Value]";
@@ -1173,11 +1169,11 @@ namespace SsisTools.VdtExec.UI
 					}
 					break;
 				case "Change Configuration":
-					Microsoft.SqlServer.Dts.Runtime.Configuration tmpConfig = (Configuration)this.cConfig_comboConfigurations.SelectedItem;
-					tmpConfig.ConfigurationString = cConfig_textConfigString.Text;
-					tmpConfig.ConfigurationType = (DTSConfigurationType)this.cConfig_comboConfigType.SelectedItem;
-					tmpConfig.Description = this.cConfig_textConfigDescription.Text;
-					tmpConfig.PackagePath = this.cConfig_textConfigPackagePath.Text;
+					Configuration config = (Configuration)this.cConfig_comboConfigurations.SelectedItem;
+					config.ConfigurationString = cConfig_textConfigString.Text;
+					config.ConfigurationType = (DTSConfigurationType)this.cConfig_comboConfigType.SelectedItem;
+					config.Description = this.cConfig_textConfigDescription.Text;
+					config.PackagePath = this.cConfig_textConfigPackagePath.Text;
 					break;
 			}
 			// The package is only marked dirty here, so changes stay in memory until Save Package
@@ -1236,13 +1232,11 @@ namespace SsisTools.VdtExec.UI
 			// The width is a percentage of the grid's current width. For example, 30% of a 610 px
 			// grid is 183 px. Convert.ToInt16 rounds to the nearest integer and throws above
 			// 32767.
-			dataGridView.Columns[position].Width = (int)(Convert.ToInt16(width / 100.0 * dataGridView.Width));
+			dataGridView.Columns[position].Width = Convert.ToInt16(width / 100.0 * dataGridView.Width);
 		}
 
 		private void cConfigFile_dataGridView_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
-			string variableName = ((DataGridView)sender).Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-			ConfigurationItem row = cConfigFile_dtsConfig.getConfigurationItem(variableName);
 			// The cell's text before the edit is kept so that CellEndEdit can put it back in the
 			// columns that may not be changed.
 			mDataGridValue = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString();
@@ -1266,21 +1260,21 @@ namespace SsisTools.VdtExec.UI
 		private void cConfigFile_dataGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
 			string retVal = "";
-			DataGridView z = (DataGridView)sender;
-			string variableName = z.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
+			DataGridView grid = (DataGridView)sender;
+			string variableName = grid.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
 			ConfigurationItem item = cConfigFile_dtsConfig.getConfigurationItem(variableName);
 			switch (e.ColumnIndex)
 			{
 				case 0:
 					// Columns 0, 1 and 3 are read-only in effect: whatever was typed is replaced
 					// by the value saved when the edit began.
-					z.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
+					grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
 					break;
 				case 1:
-					z.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
+					grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
 					break;
 				case 2:
-					retVal = z.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString();
+					retVal = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].FormattedValue.ToString();
 					// Only the Value column is written back to the configuration item. The file on
 					// disk changes only after Save.
 					item.Value = retVal;
@@ -1288,7 +1282,7 @@ namespace SsisTools.VdtExec.UI
 					this.validationErrorProvider.SetError(this.cConfigFile_textConfigFileName, "You modified the content of the DtsConfig File, to make this persistant you must save the changes!");
 					break;
 				case 3:
-					z.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
+					grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mDataGridValue;
 					break;
 			}			
 		}
@@ -1360,8 +1354,6 @@ namespace SsisTools.VdtExec.UI
 			// evaluated package.
 			mPackageTree = new IteratorTreeGrid(cEval_treeViewPackage, null, "",  "", true);
 			mPackageTree.Exec(mPackage.SsisPackage, true);
-			this.cEval_buttonCompile.Enabled = true;
-			this.cEval_buttonCompile.Enabled = true;
 		}
 		
 		private void cEval_buttonSearcnode_Click(object sender, EventArgs e)

@@ -168,7 +168,7 @@ namespace SsisTools.Tests
 			string log = form.cExecTextNotifications.Text;
 			Assert.Contains("      Start Execute [Load Orders Sequence]", log);
 			Assert.Contains("End (Duration : 00.00.", log);
-			Assert.Contains("User::BatchSize = 500 [old:100]", form.ValidationErrorProvider.GetError(form.cExecCcomboVariables));
+			Assert.Contains("User::BatchSize = 500 [old:100]", form.ValidationErrorProvider.GetError(form.cExecComboVariables));
 
 			Get<ComboBox>("cExec_ComboPackages").SelectedIndex = 1;
 			Assert.Equal("", Get<TextBox>("cExec_textDtsConfigFile").Text);
